@@ -49,10 +49,101 @@ namespace E_Commerce.Tests
         [Fact]
         public void CartButtonOnHomePutsProductInTheSessionsCart()
         {
-            var browser = new Browser().Login("member", "member").Get("index.aspx");
-            browser.Click(Cart(browser, 2));
+            var browser = AddToCart(new Browser().Login("member", "member"), "index.aspx", 2);
             Assert.Equal("Page_Giohang.aspx", browser.Page);
             Assert.Contains("iPhone", browser.Html);
+        }
+
+        [Theory]
+        [InlineData("Page_Danhmuc.aspx?id=1", "iPhone", "MacBook")]
+        [InlineData("WebForm3.aspx?id=2", "MacBook", "Galaxy S")]
+        public void CategoryAndManufacturerListJustTheirProducts(string page, string listed, string other)
+        {
+            string html = new Browser().Get(page).Html;
+            Assert.Contains(listed, html);
+            Assert.DoesNotContain(other, html);
+        }
+
+        [Fact]
+        public void SearchFindsByPartOfTheName()
+        {
+            var browser = new Browser().Get("index.aspx").Click("Button1", "TextBox1", "alax");
+            Assert.Equal("Ketquatimkiem.aspx", browser.Page);
+            Assert.Contains("Galaxy S", browser.Html);
+            Assert.DoesNotContain("iPhone", browser.Html);
+        }
+
+        [Fact]
+        public void DetailShowsNamePriceManufacturerAndDetails()
+        {
+            var browser = new Browser().Get("WebForm1.aspx?id=1");
+            Assert.Equal("Galaxy S", browser.Text("lbTenSP"));
+            Assert.Equal("1000", browser.Text("lbGiatien"));
+            Assert.Equal("Samsung", browser.Text("lbNhasx"));
+            Assert.Equal("6.1 inch", browser.Text("lb1"));
+            Assert.Equal("12 tháng", browser.Text("lb14"));
+        }
+
+        [Fact]
+        public void CartAddsUpProductsFromEveryList()
+        {
+            var browser = AddToCart(new Browser().Login("member", "member"), "Page_Danhmuc.aspx?id=1", 1);
+            AddToCart(browser, "WebForm3.aspx?id=2", 2);
+            browser.Click("Button1", "TextBox1", "Galaxy S").Click(Cart(browser, 1));
+            Assert.Equal("3", browser.Text("tongsoluong"));
+            Assert.Equal("4000 VNĐ", browser.Text("tonggiatien"));
+            Assert.Equal("0", browser.Row("Galaxy S"));
+            Assert.Equal("1", browser.Row("iPhone"));
+        }
+
+        [Fact]
+        public void CartChangesQuantityAndRemovesTheLineAtZero()
+        {
+            var browser = AddToCart(AddToCart(new Browser().Login("member", "member"), "index.aspx", 1), "index.aspx", 2);
+            browser.PostBack("GridView1", "Edit$0").ClickLink("Update", "soluongsp", "3");
+            Assert.Equal("4", browser.Text("tongsoluong"));
+            Assert.Equal("5000 VNĐ", browser.Text("tonggiatien"));
+            browser.PostBack("GridView1", "Edit$0").ClickLink("Update", "soluongsp", "0");
+            Assert.Equal("1", browser.Text("tongsoluong"));
+            Assert.DoesNotContain("Galaxy S", browser.Html);
+        }
+
+        [Fact]
+        public void CartDeletesALineEmptiesAndGoesHome()
+        {
+            var browser = AddToCart(AddToCart(new Browser().Login("member", "member"), "index.aspx", 1), "index.aspx", 2);
+            browser.PostBack("GridView1", "Delete$0");
+            Assert.Equal("2000 VNĐ", browser.Text("tonggiatien"));
+            Assert.Equal("index.aspx", browser.Click("Button2").Page);
+            browser.Get("Page_Giohang.aspx").Click("Button3");
+            Assert.Equal("Giỏ hàng hiện tại không có hàng", browser.Text("lbThongbao"));
+        }
+
+        [Fact]
+        public void CartAndCheckoutSendAVisitorHome()
+        {
+            var browser = AddToCart(new Browser(), "index.aspx", 1);
+            Assert.Equal("index.aspx", browser.Page);
+            Assert.Equal("index.aspx", browser.Get("HoaDon.aspx").Page);
+        }
+
+        [Fact]
+        public void CheckoutWritesTheInvoiceAndEmptiesTheCart()
+        {
+            var browser = AddToCart(AddToCart(new Browser().Login("member", "member"), "index.aspx", 1), "index.aspx", 1);
+            AddToCart(browser, "index.aspx", 2).Click("ContentPlaceHolder1$Button1");
+            Assert.Equal("HoaDon.aspx", browser.Page);
+            Assert.Equal("Nguyễn Văn A", browser.Text("lbHoten"));
+            browser.Click("btKetthuc");
+            Assert.Equal("Giao dịch thành công", browser.Text("lbKetthucgiaodich"));
+            Assert.Equal("2|1|2\n2|2|1", Browser.Sql("select h.mathanhvien, c.masanpham, c.soluong from hoadon h join chitiethoadon c on c.mahoadon = h.mahoadon where h.mathanhvien = 2 order by c.masanpham;"));
+            Assert.Equal("Giỏ hàng hiện tại không có hàng", browser.Get("Page_Giohang.aspx").Text("lbThongbao"));
+        }
+
+        public static Browser AddToCart(Browser browser, string page, int masanpham)
+        {
+            browser.Get(page);
+            return browser.Click(Cart(browser, masanpham));
         }
 
         // The name of the "cart" button in the product list's item that shows masanpham.

@@ -33,21 +33,21 @@ namespace E_Commerce
                 lbTenSP.Text = dt.Rows[0][1].ToString();
                 ImSP.ImageUrl = dt.Rows[0][3].ToString();
                 lbGiatien.Text = dt.Rows[0][2].ToString();
-                lbNhasx.Text = dt.Rows[0][7].ToString();
-                lb1.Text = dt.Rows[0][9].ToString();
-                lb2.Text = dt.Rows[0][10].ToString();
-                lb3.Text = dt.Rows[0][11].ToString();
-                lb4.Text = dt.Rows[0][12].ToString();
-                lb5.Text = dt.Rows[0][13].ToString();
-                lb6.Text = dt.Rows[0][14].ToString();
-                lb7.Text = dt.Rows[0][15].ToString();
-                lb8.Text = dt.Rows[0][16].ToString();
-                lb9.Text = dt.Rows[0][17].ToString();
-                lb10.Text = dt.Rows[0][18].ToString();
-                lb11.Text = dt.Rows[0][19].ToString();
-                lb12.Text = dt.Rows[0][20].ToString();
-                lb13.Text = dt.Rows[0][21].ToString();
-                lb14.Text = dt.Rows[0][22].ToString();
+                lbNhasx.Text = dt.Rows[0][8].ToString();
+                lb1.Text = dt.Rows[0][10].ToString();
+                lb2.Text = dt.Rows[0][11].ToString();
+                lb3.Text = dt.Rows[0][12].ToString();
+                lb4.Text = dt.Rows[0][13].ToString();
+                lb5.Text = dt.Rows[0][14].ToString();
+                lb6.Text = dt.Rows[0][15].ToString();
+                lb7.Text = dt.Rows[0][16].ToString();
+                lb8.Text = dt.Rows[0][17].ToString();
+                lb9.Text = dt.Rows[0][18].ToString();
+                lb10.Text = dt.Rows[0][19].ToString();
+                lb11.Text = dt.Rows[0][20].ToString();
+                lb12.Text = dt.Rows[0][21].ToString();
+                lb13.Text = dt.Rows[0][22].ToString();
+                lb14.Text = dt.Rows[0][23].ToString();
                 
             
         }
