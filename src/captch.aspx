@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="E_Commerce.captch" %>
