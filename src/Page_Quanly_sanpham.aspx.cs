@@ -80,7 +80,7 @@ namespace E_Commerce
         protected void btThemsp_Click(object sender, EventArgs e)
         {
             conn.Open();
-            SqlCommand cmd = new SqlCommand("insert into sanpham values(null,null,null,null,null)",conn);
+            SqlCommand cmd = new SqlCommand("insert into sanpham values(null,null,null,null,null,null)",conn);
             cmd.ExecuteNonQuery();
             Response.Redirect("quanly_sp.aspx");
 

@@ -47,12 +47,12 @@ namespace E_Commerce
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
 
-            String mansx = hoadon.Rows[e.RowIndex][0].ToString();
-            String tennsx = ((TextBox)this.GridView1.Rows[e.RowIndex].FindControl("tennsx")).Text;
+            String mahoadon = hoadon.Rows[e.RowIndex][0].ToString();
+            String ngaygiao = ((TextBox)this.GridView1.Rows[e.RowIndex].FindControl("ngaygiao")).Text;
             this.conn.Open();
-            SqlCommand cmd = new SqlCommand("update nhasanxuat set tennsx=@tennsx where mansx=@mansx", this.conn);
-            cmd.Parameters.AddWithValue("@mansx", mansx);
-            cmd.Parameters.AddWithValue("@tennsx", tennsx);
+            SqlCommand cmd = new SqlCommand("update hoadon set ngaygiao=@ngaygiao where mahoadon=@mahoadon", this.conn);
+            cmd.Parameters.AddWithValue("@mahoadon", mahoadon);
+            cmd.Parameters.AddWithValue("@ngaygiao", ngaygiao);
             cmd.ExecuteNonQuery();
             this.GridView1.EditIndex = -1;
             Response.Redirect("quanly_hoadon.aspx");
@@ -63,9 +63,20 @@ namespace E_Commerce
         }
         protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
+            String mahoadon = hoadon.Rows[e.RowIndex][0].ToString();
+            this.conn.Open();
+            SqlCommand cmd = new SqlCommand("delete from chitiethoadon where mahoadon=@mahoadon; delete from hoadon where mahoadon=@mahoadon", this.conn);
+            cmd.Parameters.AddWithValue("@mahoadon", mahoadon);
+            cmd.ExecuteNonQuery();
+            Response.Redirect("quanly_hoadon.aspx");
         }
         protected void btThemhd_Click(object sender, EventArgs e)
         {
+            this.conn.Open();
+            SqlCommand cmd = new SqlCommand("insert into hoadon values(@mahoadon,null,null,null)", this.conn);
+            cmd.Parameters.AddWithValue("@mahoadon", DateTime.Now.ToString());
+            cmd.ExecuteNonQuery();
+            Response.Redirect("quanly_hoadon.aspx");
         }
         protected void btQuaylai_Click(object sender, EventArgs e)
         {
