@@ -1,4 +1,3 @@
-using System.Threading;
 using Xunit;
 
 namespace E_Commerce.Tests
@@ -54,16 +53,14 @@ namespace E_Commerce.Tests
         [Fact]
         public void InvoicesListEditAddAndDelete()
         {
-            Thread.Sleep(1000); // WebForm7 keys an invoice by the second it is made
             var buyer = ShopTests.AddToCart(new Browser().Login("buyer", "buyer"), "index.aspx", 3);
-            buyer.Get("HoaDon.aspx").Click("btKetthuc");
+            ShopTests.MakeInvoice(buyer.Get("HoaDon.aspx"), "btKetthuc");
             string mahoadon = Browser.Sql("select mahoadon from hoadon where mathanhvien = 6;");
             var browser = new Browser().Login("admin", "admin").Get("quanly_hoadon.aspx");
             browser.PostBack("GridView1", "Edit$" + browser.Row(mahoadon)).ClickLink("Update", "ngaygiao", "1/1/2027");
             Assert.Equal("1/1/2027", Browser.Sql("select ngaygiao from hoadon where mahoadon = '" + mahoadon + "';"));
-            Thread.Sleep(1000);
             string invoices = Browser.Sql("select count(*) from hoadon;");
-            browser.Click("btThemhd");
+            ShopTests.MakeInvoice(browser, "btThemhd");
             Assert.Equal(int.Parse(invoices) + 1, int.Parse(Browser.Sql("select count(*) from hoadon;")));
             browser.PostBack("GridView1", "Delete$" + browser.Row(mahoadon));
             Assert.Equal("0|0", Browser.Sql("select count(*), (select count(*) from chitiethoadon where mahoadon = '" + mahoadon + "') from hoadon where mahoadon = '" + mahoadon + "';"));

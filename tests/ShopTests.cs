@@ -46,14 +46,6 @@ namespace E_Commerce.Tests
             Assert.Equal("admin.aspx", new Browser().Login("admin", "admin").Page);
         }
 
-        [Fact]
-        public void CartButtonOnHomePutsProductInTheSessionsCart()
-        {
-            var browser = AddToCart(new Browser().Login("member", "member"), "index.aspx", 2);
-            Assert.Equal("Page_Giohang.aspx", browser.Page);
-            Assert.Contains("iPhone", browser.Html);
-        }
-
         [Theory]
         [InlineData("Page_Danhmuc.aspx?id=1", "iPhone", "MacBook")]
         [InlineData("WebForm3.aspx?id=2", "MacBook", "Galaxy S")]
@@ -88,10 +80,11 @@ namespace E_Commerce.Tests
         public void CartAddsUpProductsFromEveryList()
         {
             var browser = AddToCart(new Browser().Login("member", "member"), "Page_Danhmuc.aspx?id=1", 1);
-            AddToCart(browser, "WebForm3.aspx?id=2", 2);
+            AddToCart(AddToCart(browser, "WebForm3.aspx?id=2", 2), "index.aspx", 2);
             browser.Click("Button1", "TextBox1", "Galaxy S").Click(Cart(browser, 1));
-            Assert.Equal("3", browser.Text("tongsoluong"));
-            Assert.Equal("4000 VNĐ", browser.Text("tonggiatien"));
+            Assert.Equal("Page_Giohang.aspx", browser.Page);
+            Assert.Equal("4", browser.Text("tongsoluong"));
+            Assert.Equal("6000 VNĐ", browser.Text("tonggiatien"));
             Assert.Equal("0", browser.Row("Galaxy S"));
             Assert.Equal("1", browser.Row("iPhone"));
         }
@@ -134,7 +127,7 @@ namespace E_Commerce.Tests
             AddToCart(browser, "index.aspx", 2).Click("ContentPlaceHolder1$Button1");
             Assert.Equal("HoaDon.aspx", browser.Page);
             Assert.Equal("Nguyễn Văn A", browser.Text("lbHoten"));
-            browser.Click("btKetthuc");
+            MakeInvoice(browser, "btKetthuc");
             Assert.Equal("Giao dịch thành công", browser.Text("lbKetthucgiaodich"));
             Assert.Equal("2|1|2\n2|2|1", Browser.Sql("select h.mathanhvien, c.masanpham, c.soluong from hoadon h join chitiethoadon c on c.mahoadon = h.mahoadon where h.mathanhvien = 2 order by c.masanpham;"));
             Assert.Equal("Giỏ hàng hiện tại không có hàng", browser.Get("Page_Giohang.aspx").Text("lbThongbao"));
@@ -144,6 +137,13 @@ namespace E_Commerce.Tests
         {
             browser.Get(page);
             return browser.Click(Cart(browser, masanpham));
+        }
+
+        // WebForm7 and WebForm11 key an invoice by the second it is made: one a second.
+        public static Browser MakeInvoice(Browser browser, string button)
+        {
+            System.Threading.Thread.Sleep(1000);
+            return browser.Click(button);
         }
 
         // The name of the "cart" button in the product list's item that shows masanpham.
