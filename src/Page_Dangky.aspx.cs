@@ -46,6 +46,10 @@ namespace E_Commerce
                 Drop_nam.Items.Add(new ListItem(i.ToString(),i.ToString()));
             }
         }
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            conn.Close();
+        }
         //Ham chuyen trang khi user đa dang nhap
         private void checkuserlogin()
         {

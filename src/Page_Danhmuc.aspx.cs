@@ -10,7 +10,7 @@ namespace E_Commerce
     {
         protected DataList dlShowSanPham;
         private string connectionString = ConfigurationManager.ConnectionStrings["mywebsite"].ConnectionString;
-        private static DataTable cart = null;
+        private DataTable cart = null;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -33,6 +33,7 @@ namespace E_Commerce
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
             da.Fill(dt);
+            conn.Close();
             dlShowSanPham.DataSource = dt;
             dlShowSanPham.DataBind();
         }

@@ -11,7 +11,7 @@ namespace E_Commerce
     {
         private string connectionString = ConfigurationManager.ConnectionStrings["mywebsite"].ConnectionString;
         private SqlConnection conn = new SqlConnection();
-        private static DataTable sp;
+        private DataTable sp;
         protected Label lbThongbao;
         protected Panel Panel1;
         protected GridView GridView1;
@@ -41,6 +41,7 @@ namespace E_Commerce
             adt.SelectCommand=cmd;
             adt.Fill(sp);
             cmd.ExecuteNonQuery();
+            conn.Close();
             GridView1.DataSource = sp;
             GridView1.DataBind();
         }
@@ -56,7 +57,7 @@ namespace E_Commerce
         }
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
-            string masp = sp.Rows[e.RowIndex][0].ToString();
+            string masp = GridView1.DataKeys[e.RowIndex].Value.ToString();
             string tensp = (GridView1.Rows[e.RowIndex].FindControl("tensanpham") as TextBox).Text;
             int giasp = int.Parse((GridView1.Rows[e.RowIndex].FindControl("giasanpham") as TextBox).Text);
             string hinh = (GridView1.Rows[e.RowIndex].FindControl("hinh") as TextBox).Text;
@@ -73,6 +74,7 @@ namespace E_Commerce
             cmd.Parameters.AddWithValue("@mansx",mansx);
             cmd.Parameters.AddWithValue("@enable",enable);
             cmd.ExecuteNonQuery();
+            conn.Close();
             GridView1.EditIndex = -1;
             Response.Redirect("quanly_sp.aspx");
         }
@@ -82,6 +84,7 @@ namespace E_Commerce
             conn.Open();
             SqlCommand cmd = new SqlCommand("insert into sanpham values(null,null,null,null,null,null)",conn);
             cmd.ExecuteNonQuery();
+            conn.Close();
             Response.Redirect("quanly_sp.aspx");
 
         }

@@ -12,7 +12,7 @@ namespace E_Commerce
     {
         private string connectionString = ConfigurationManager.ConnectionStrings["mywebsite"].ConnectionString;
         private SqlConnection conn = new SqlConnection();
-        private static DataTable user;
+        private DataTable user;
         protected Label lbThongbao;
         protected Panel Panel1;
         protected GridView GridView1;
@@ -42,6 +42,7 @@ namespace E_Commerce
             adt.SelectCommand=cmd;
             adt.Fill(user);
             cmd.ExecuteNonQuery();
+            conn.Close();
             GridView1.DataSource = user;
             GridView1.DataBind();
         }
@@ -64,7 +65,7 @@ namespace E_Commerce
         }
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
-            string ID = user.Rows[e.RowIndex][0].ToString();
+            string ID = GridView1.DataKeys[e.RowIndex].Value.ToString();
             string username = (GridView1.Rows[e.RowIndex].FindControl("username") as TextBox).Text;
             string password = (GridView1.Rows[e.RowIndex].FindControl("password") as TextBox).Text;
             string email = (GridView1.Rows[e.RowIndex].FindControl("email") as TextBox).Text;
@@ -87,6 +88,7 @@ namespace E_Commerce
             cmd.Parameters.AddWithValue("@cmnd",cmnd);
             cmd.Parameters.AddWithValue("@level",level);
             cmd.ExecuteNonQuery();
+            conn.Close();
             GridView1.EditIndex = -1;
             Response.Redirect("quanly_user.aspx");
         }
@@ -96,6 +98,7 @@ namespace E_Commerce
             conn.Open();
             SqlCommand cmd = new SqlCommand("insert into thanhvien values(null,null,null,null,null,null,null,null,'1')",conn);
             cmd.ExecuteNonQuery();
+            conn.Close();
             Response.Redirect("quanly_user.aspx");
 
         }

@@ -3,7 +3,7 @@
     <h3>Quản lý nhà sản xuất</h3>
     <asp:Label ID="lbThongbao" runat="server" />
     <asp:Panel ID="Panel1" runat="server">
-        <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit">
+        <asp:GridView ID="GridView1" runat="server" DataKeyNames="mansx" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit">
             <Columns>
                 <asp:BoundField DataField="mansx" HeaderText="mansx" ReadOnly="true" />
                 <asp:TemplateField HeaderText="tennsx">

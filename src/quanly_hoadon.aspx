@@ -3,7 +3,7 @@
     <h3>Quản lý hóa đơn</h3>
     <asp:Label ID="lbThongbao" runat="server" />
     <asp:Panel ID="Panel1" runat="server">
-        <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit"
+        <asp:GridView ID="GridView1" runat="server" DataKeyNames="mahoadon" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit"
             OnRowDeleting="GridView1_RowDeleting" OnRowDeleted="GridView1_RowDeleted">
             <Columns>
                 <asp:BoundField DataField="mahoadon" HeaderText="mahoadon" ReadOnly="true" />

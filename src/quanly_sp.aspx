@@ -3,7 +3,7 @@
     <h3>Quản lý sản phẩm</h3>
     <asp:Label ID="lbThongbao" runat="server" />
     <asp:Panel ID="Panel1" runat="server">
-        <asp:GridView ID="GridView1" runat="server" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit">
+        <asp:GridView ID="GridView1" runat="server" DataKeyNames="masanpham" AutoGenerateColumns="false" OnRowEditing="GridView1_RowEditing" OnRowUpdating="GridView1_RowUpdating" OnRowCancelingEdit="GridView1_RowCancelingEdit">
             <Columns>
                 <asp:BoundField DataField="masanpham" HeaderText="masanpham" ReadOnly="true" />
                 <asp:TemplateField HeaderText="tensanpham">

@@ -37,7 +37,7 @@ namespace System.Data.SqlClient
 
         public void Close()
         {
-            connection.Close();
+            if (connection != null) connection.Close();
         }
     }
 

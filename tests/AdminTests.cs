@@ -62,8 +62,13 @@ namespace E_Commerce.Tests
             string invoices = Browser.Sql("select count(*) from hoadon;");
             ShopTests.MakeInvoice(browser, "btThemhd");
             Assert.Equal(int.Parse(invoices) + 1, int.Parse(Browser.Sql("select count(*) from hoadon;")));
-            browser.PostBack("GridView1", "Delete$" + browser.Row(mahoadon));
+            string blank = Browser.Sql("select mahoadon from hoadon where mathanhvien is null order by rowid desc limit 1;");
+            var other = new Browser().Login("admin", "admin").Get("quanly_hoadon.aspx");
+            other.PostBack("GridView1", "Delete$" + other.Row(mahoadon));
             Assert.Equal("0|0", Browser.Sql("select count(*), (select count(*) from chitiethoadon where mahoadon = '" + mahoadon + "') from hoadon where mahoadon = '" + mahoadon + "';"));
+            // this admin's page still shows the deleted invoice: its rows keep their own keys
+            browser.PostBack("GridView1", "Delete$" + browser.Row(blank));
+            Assert.Equal("0", Browser.Sql("select count(*) from hoadon where mahoadon = '" + blank + "';"));
         }
     }
 }

@@ -89,6 +89,19 @@ namespace E_Commerce.Tests
             Assert.Equal("1", browser.Row("iPhone"));
         }
 
+        // Each visitor's cart is their own, even when another opened the same list before they added.
+        [Theory]
+        [InlineData("WebForm3.aspx?id=1")]
+        [InlineData("Ketquatimkiem.aspx?id=Galaxy")]
+        public void CartFromAListHoldsOnlyThisVisitorsProducts(string page)
+        {
+            var first = new Browser().Login("member", "member").Get(page);
+            var second = new Browser().Login("member", "member").Get(page);
+            first.Click(Cart(first, 1));
+            second.Click(Cart(second, 1));
+            Assert.Equal("1", second.Text("tongsoluong"));
+        }
+
         [Fact]
         public void CartChangesQuantityAndRemovesTheLineAtZero()
         {
@@ -105,8 +118,10 @@ namespace E_Commerce.Tests
         public void CartDeletesALineEmptiesAndGoesHome()
         {
             var browser = AddToCart(AddToCart(new Browser().Login("member", "member"), "index.aspx", 1), "index.aspx", 2);
+            var other = AddToCart(new Browser().Login("member", "member"), "index.aspx", 3);
             browser.PostBack("GridView1", "Delete$0");
             Assert.Equal("2000 VNĐ", browser.Text("tonggiatien"));
+            Assert.Equal("1", other.Get("Page_Giohang.aspx").Text("tongsoluong"));
             Assert.Equal("index.aspx", browser.Click("Button2").Page);
             browser.Get("Page_Giohang.aspx").Click("Button3");
             Assert.Equal("Giỏ hàng hiện tại không có hàng", browser.Text("lbThongbao"));

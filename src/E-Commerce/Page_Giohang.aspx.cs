@@ -11,12 +11,13 @@ namespace E_Commerce
         protected void Page_Load(object sender, EventArgs e)
         {
             if (Session["user_login"] == null) Response.Redirect("index.aspx");
+            dtCart = (DataTable)(Session["shoppingcart"]);
             if (!IsPostBack)
             {
                 loadCart();
             }
         }
-        static DataTable dtCart = new DataTable();
+        DataTable dtCart = new DataTable();
         private void loadCart()
         {
             dtCart = (DataTable)(Session["shoppingcart"]);

@@ -30,6 +30,7 @@ namespace E_Commerce
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
+                cn.Close();
                 lbTenSP.Text = dt.Rows[0][1].ToString();
                 ImSP.ImageUrl = dt.Rows[0][3].ToString();
                 lbGiatien.Text = dt.Rows[0][2].ToString();

@@ -12,7 +12,7 @@ namespace E_Commerce
     {
         String connectionString = ConfigurationManager.ConnectionStrings["mywebsite"].ConnectionString;
         SqlConnection conn = new SqlConnection();
-        static DataTable hoadon;
+        DataTable hoadon;
         protected void Page_Load(object sender, EventArgs e)
         {
             this.conn.ConnectionString = this.connectionString;
@@ -30,6 +30,7 @@ namespace E_Commerce
             da.SelectCommand = cmd;
             da.Fill(hoadon);
             cmd.ExecuteNonQuery();
+            this.conn.Close();
             this.GridView1.DataSource = hoadon;
             this.GridView1.DataBind();
         }
@@ -47,13 +48,14 @@ namespace E_Commerce
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
 
-            String mahoadon = hoadon.Rows[e.RowIndex][0].ToString();
+            String mahoadon = this.GridView1.DataKeys[e.RowIndex].Value.ToString();
             String ngaygiao = ((TextBox)this.GridView1.Rows[e.RowIndex].FindControl("ngaygiao")).Text;
             this.conn.Open();
             SqlCommand cmd = new SqlCommand("update hoadon set ngaygiao=@ngaygiao where mahoadon=@mahoadon", this.conn);
             cmd.Parameters.AddWithValue("@mahoadon", mahoadon);
             cmd.Parameters.AddWithValue("@ngaygiao", ngaygiao);
             cmd.ExecuteNonQuery();
+            this.conn.Close();
             this.GridView1.EditIndex = -1;
             Response.Redirect("quanly_hoadon.aspx");
         }
@@ -63,11 +65,12 @@ namespace E_Commerce
         }
         protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
-            String mahoadon = hoadon.Rows[e.RowIndex][0].ToString();
+            String mahoadon = this.GridView1.DataKeys[e.RowIndex].Value.ToString();
             this.conn.Open();
             SqlCommand cmd = new SqlCommand("delete from chitiethoadon where mahoadon=@mahoadon; delete from hoadon where mahoadon=@mahoadon", this.conn);
             cmd.Parameters.AddWithValue("@mahoadon", mahoadon);
             cmd.ExecuteNonQuery();
+            this.conn.Close();
             Response.Redirect("quanly_hoadon.aspx");
         }
         protected void btThemhd_Click(object sender, EventArgs e)
@@ -76,6 +79,7 @@ namespace E_Commerce
             SqlCommand cmd = new SqlCommand("insert into hoadon values(@mahoadon,null,null,null)", this.conn);
             cmd.Parameters.AddWithValue("@mahoadon", DateTime.Now.ToString());
             cmd.ExecuteNonQuery();
+            this.conn.Close();
             Response.Redirect("quanly_hoadon.aspx");
         }
         protected void btQuaylai_Click(object sender, EventArgs e)

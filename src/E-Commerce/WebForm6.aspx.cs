@@ -33,6 +33,7 @@ namespace E_Commerce
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
+                cn.Close();
                 dlShowSanPham.DataSource = dt;
                 dlShowSanPham.DataBind();
             
@@ -40,6 +41,7 @@ namespace E_Commerce
         protected void dlShowSanPham_ItemCommand(object source, DataListCommandEventArgs e)
         {
             if (!(e.CommandName == "cart")) return;
+            loadCart();
 
             String masp = ((Label)e.Item.FindControl("lbl_masp")).Text;
             String tensp = ((Label)e.Item.FindControl("lbl_tensp")).Text;
@@ -62,7 +64,7 @@ namespace E_Commerce
             Session["shoppingcart"] = cart;
             Response.Redirect("Page_Giohang.aspx");
         }
-        static DataTable cart = null;
+        DataTable cart = null;
         public void loadCart()
         {
             if (Session["shoppingcart"] == null)

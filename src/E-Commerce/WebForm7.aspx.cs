@@ -10,7 +10,7 @@ namespace E_Commerce
 {
     public partial class WebForm7 : System.Web.UI.Page
     {
-        static DataTable dtCart = new DataTable();
+        DataTable dtCart = new DataTable();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (Session["shoppingcart"] != null && Session["user_login"] != null)
@@ -38,6 +38,7 @@ namespace E_Commerce
             lbDiachi.Text = dt.Rows[0][6].ToString();
             lbdt.Text = dt.Rows[0][7].ToString();
             cmd.ExecuteNonQuery();
+            cn.Close();
         }
         private void loadCart()
         {
@@ -103,6 +104,7 @@ namespace E_Commerce
                 chitiethoadon.Parameters.AddWithValue("@soluong", soluong);
                 chitiethoadon.ExecuteNonQuery();
             }
+            cn.Close();
             Session["shoppingcart"] = null;
             lbKetthucgiaodich.Visible = true;
             lbKetthucgiaodich.Text = "Giao dịch thành công";

@@ -50,6 +50,7 @@ namespace E_Commerce
             da.SelectCommand = cmd;
             DataTable dt = new DataTable();
             da.Fill(dt);
+            con.Close();
             if (dt.Rows.Count > 0)
             {
                 lbThongbaoemail.Text = "Email nay da duoc dang ky";
@@ -99,6 +100,7 @@ namespace E_Commerce
             da.SelectCommand = cmd;
             DataTable dt = new DataTable();
             da.Fill(dt);
+            con.Close();
             if (dt.Rows.Count > 0)
             {
                 if (txtPassword_moi1.Text != txtPassword_moi2.Text)

@@ -14,7 +14,7 @@ namespace E_Commerce
     {
         String connectionString = ConfigurationManager.ConnectionStrings["mywebsite"].ConnectionString;
         SqlConnection conn = new SqlConnection();
-        private static DataTable nsx;
+        private DataTable nsx;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!"admin".Equals(Session["user_level"]))
@@ -36,6 +36,7 @@ namespace E_Commerce
             da.SelectCommand = command;
             da.Fill(nsx);
             command.ExecuteNonQuery();
+            conn.Close();
             GridView1.DataSource = nsx;
             GridView1.DataBind();
         }
@@ -54,13 +55,14 @@ namespace E_Commerce
 
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
-            String mansx = nsx.Rows[e.RowIndex][0].ToString();
+            String mansx = GridView1.DataKeys[e.RowIndex].Value.ToString();
             String tennsx = (GridView1.Rows[e.RowIndex].FindControl("tennsx") as TextBox).Text;
             conn.Open();
             SqlCommand command = new SqlCommand("update nhasanxuat set tennsx=@tennsx where mansx=@mansx", conn);
             command.Parameters.AddWithValue("@mansx", mansx);
             command.Parameters.AddWithValue("@tennsx", tennsx);
             command.ExecuteNonQuery();
+            conn.Close();
             GridView1.EditIndex = -1;
             Response.Redirect("quanly_NSX.aspx");
         }
@@ -70,6 +72,7 @@ namespace E_Commerce
             conn.Open();
             SqlCommand command = new SqlCommand("insert into nhasanxuat values(null)", conn);
             command.ExecuteNonQuery();
+            conn.Close();
             Response.Redirect("quanly_NSX.aspx");
         }
 
