@@ -18,10 +18,10 @@ namespace E_Commerce
             this.conn.ConnectionString = this.connectionString;
             if (!this.IsPostBack)
             {
-                this.loadnsx();
+                this.loadhoadon();
             }
         }
-        private void loadnsx()
+        private void loadhoadon()
         {
             hoadon = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
@@ -38,12 +38,12 @@ namespace E_Commerce
         protected void GridView1_RowCancelingEdit(object sender, GridViewCancelEditEventArgs e)
         {
             this.GridView1.EditIndex = -1;
-            this.loadnsx();
+            this.loadhoadon();
         }
         protected void GridView1_RowEditing(object sender, GridViewEditEventArgs e)
         {
             this.GridView1.EditIndex = e.NewEditIndex;
-            this.loadnsx();
+            this.loadhoadon();
         }
         protected void GridView1_RowUpdating(object sender, GridViewUpdateEventArgs e)
         {
