@@ -41,7 +41,7 @@ namespace E_Commerce
             checkuserlogin(); 
             conn.ConnectionString = connectionString;
             conn.Open();
-            for(int i=(2011); i>(1900); i--)
+            for(int i=2011; i>1900; i--)
             {
                 Drop_nam.Items.Add(new ListItem(i.ToString(),i.ToString()));
             }
@@ -111,8 +111,8 @@ namespace E_Commerce
             string password =mahoa();
             string email=txtEmail.Text;
             string hoten=txtHoten.Text;
-            string ngaysinh=Drop_ngay.SelectedValue.ToString()+"/"+Drop_thang.SelectedValue.ToString()+"/"+Drop_nam.SelectedValue.ToString();
-            string diachi=Drop_tp.SelectedValue.ToString();
+            string ngaysinh=Drop_ngay.SelectedValue+"/"+Drop_thang.SelectedValue+"/"+Drop_nam.SelectedValue;
+            string diachi=Drop_tp.SelectedValue;
             string sdt=txtSodt.Text;
             string cmnd=txtCMND.Text;
             if(checkall()==0)

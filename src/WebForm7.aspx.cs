@@ -89,8 +89,8 @@ namespace E_Commerce
             SqlCommand hoadon = new SqlCommand("insert into hoadon values(@mahoadon,@mathanhvien,@ngaymua,@ngaygiao)", cn);
             hoadon.Parameters.AddWithValue("@mahoadon", mahoadon);
             hoadon.Parameters.AddWithValue("@mathanhvien", mathanhvien);
-            hoadon.Parameters.AddWithValue("@ngaymua", (DateTime.Today).ToString());
-            hoadon.Parameters.AddWithValue("@ngaygiao", (DateTime.Today.AddDays(3)).ToString());
+            hoadon.Parameters.AddWithValue("@ngaymua", DateTime.Today.ToString());
+            hoadon.Parameters.AddWithValue("@ngaygiao", DateTime.Today.AddDays(3).ToString());
             hoadon.ExecuteNonQuery();
 
             for (int i = 0; i < dtCart.Rows.Count; i++)

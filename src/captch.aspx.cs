@@ -23,7 +23,7 @@ namespace E_Commerce
             RandomNumberGenerator autoRand = RandomNumberGenerator.Create();
             for (x = 0; x < 6; x++)
             {
-                myIntArray[x] = System.Convert.ToInt32(nextDigit(autoRand));
+                myIntArray[x] = nextDigit(autoRand);
                 randomStr += (myIntArray[x].ToString());
             }
             Session.Add("randomStr", randomStr);

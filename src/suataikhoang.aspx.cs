@@ -94,7 +94,7 @@ namespace E_Commerce
             con.ConnectionString = connectionString;
             con.Open();
             SqlCommand cmd = new SqlCommand("select * from thanhvien where(username=@username and password=@password)", con);
-            cmd.Parameters.AddWithValue("@password", mahoa(txtPassword_cu.Text).ToString());
+            cmd.Parameters.AddWithValue("@password", mahoa(txtPassword_cu.Text));
             cmd.Parameters.AddWithValue("@username", Session["user_login"].ToString());
             SqlDataAdapter da = new SqlDataAdapter();
             da.SelectCommand = cmd;
